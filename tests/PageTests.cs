@@ -51,11 +51,13 @@ public class PageTests
                 string[] rows = Regex.Matches(Regex.Match(answer, "<table[^>]*id=\"" + grid + "\".*?</table>", RegexOptions.Singleline).Value, "<tr>.*?</tr>", RegexOptions.Singleline)
                     .Cast<Match>().Select(match => match.Value).ToArray();
                 Assert.Equal(13, rows.Length);
-                Assert.Equal(12, rows.Skip(1).Select(row => Cells(row, "td")[0]).Distinct().Count());
+                string[][] products = rows.Skip(1).Select(row => Cells(row, "td")).ToArray();
+                Assert.Equal(12, products.Select(cells => cells[0]).Distinct().Count());
                 int custom = Array.IndexOf(Cells(rows[0], "th"), "NameAndSkuTest");
                 Assert.Equal(grid != "RadGrid1", custom >= 0);
-                foreach (string row in rows.Skip(1).Where(row => custom >= 0))
-                    Assert.Equal(Cells(row, "td")[2] + "_" + Cells(row, "td")[1], Cells(row, "td")[custom]);
+                if (custom >= 0)
+                    foreach (string[] cells in products)
+                        Assert.Equal(cells[2] + "_" + cells[1], cells[custom]);
             }
         }
         finally
