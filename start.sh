@@ -5,9 +5,9 @@ set -e
 cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FCGIPORT=$((PORT + 1))
-WEBROOT=$PWD/002_SFRadGridTest/src/SFRadGridTest
+WEBROOT=$PWD/SFRadGridTest
 RUN=$(mktemp -d)
-dotnet build 002_SFRadGridTest/SFRadGridTest.csproj
+dotnet build SFRadGridTest/SFRadGridTest.csproj
 [ -f "$WEBROOT/App_Data/StrataFrameSample.db" ] || sqlite3 "$WEBROOT/App_Data/StrataFrameSample.db" < "$WEBROOT/App_Data/StrataFrameSample.sql"
 sed -e "s|FCGIPORT|$FCGIPORT|; s|PORT|$PORT|; s|WEBROOT|$WEBROOT|; s|PIDFILE|$RUN/nginx.pid|" nginx.conf > "$RUN/nginx.conf"
 fastcgi-mono-server4 /applications=/:"$WEBROOT" /socket=tcp:127.0.0.1:$FCGIPORT &

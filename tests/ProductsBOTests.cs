@@ -25,7 +25,7 @@ public class ProductsBOTests
         using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(dataDirectory, "StrataFrameSample.db")))
         {
             connection.Open();
-            new SqliteCommand(File.ReadAllText(Path.Combine(Root, "002_SFRadGridTest/src/SFRadGridTest/App_Data/StrataFrameSample.sql")), connection).ExecuteNonQuery();
+            new SqliteCommand(File.ReadAllText(Path.Combine(Root, "SFRadGridTest/App_Data/StrataFrameSample.sql")), connection).ExecuteNonQuery();
         }
         typeof(SFRadGridTest.Global).GetMethod("Application_Start", BindingFlags.Instance | BindingFlags.NonPublic)
             .Invoke(new SFRadGridTest.Global(), new object[] { null, EventArgs.Empty });
