@@ -28,7 +28,7 @@ namespace  SFRadGridTestBizLib
 		{
 			// Registering with the container means the container disposes this object when it is
 			// itself disposed.
-			container.Add((IComponent)this);
+			container.Add(this);
 			InitializeComponent();
 		}
 
@@ -127,7 +127,7 @@ namespace  SFRadGridTestBizLib
 		{
 			get
 			{
-				return (RequiredFieldsCollection)base.RequiredFields;
+				return base.RequiredFields;
 			}
 			set
 			{
