@@ -46,8 +46,7 @@ namespace  SFRadGridTestBizLib
 
 			// With no ORDER BY, the database chooses which twelve rows come back, and the choice
 			// may differ between calls.
-			String sql = "Select top(12) * from Products";
-			FillDataTable(sql);
+			FillDataTable("Select top(12) * from Products");
 		}
 
 		#region DataObject Specific Code
