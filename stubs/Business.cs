@@ -1,6 +1,6 @@
 // Stand-ins for the smaller types of the business-object framework (MicroFour.StrataFrame.*) that
 // ProductsBO uses: the field descriptors that bind its fields, the lookup dictionaries, and the
-// declarations of rules, field security and the designer attribute, which no job runs.
+// declarations of rules, field security and the designer attribute, which nothing here runs.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
